@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class FontSelect : MonoBehaviour {
-	public Font[] fonts = new Font[4];
+	public Font[] fonts = new Font[MAX_FONTS_COUNT];
 	private int textSize;
 	public const int FONT_LARGE = 3;
 	public const int FONT_MIDDLE = 2;

@@ -13,7 +13,7 @@ public class MainMenuManager : MonoBehaviour {
     /// Static, so the screen chosen before a scene reload is the one Start shows; the ST_MENU_*
     /// values are its expected indices.
     /// </summary>
-    static public int MainMenuID = 0;
+    static public int MainMenuID = ST_MENU_COVER;
 
     void Start () {
         AudioController.playSound(AUDIO_NAME.Music_Menu);
