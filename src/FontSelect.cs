@@ -33,6 +33,6 @@ public class FontSelect : MonoBehaviour {
 
 	public void setActive(bool newActivity)
 	{
-		this.gameObject.active = newActivity;
+		gameObject.active = newActivity;
 	}
 }

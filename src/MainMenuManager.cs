@@ -18,10 +18,10 @@ public class MainMenuManager : MonoBehaviour {
     void Start () {
         AudioController.playSound(AUDIO_NAME.Music_Menu);
         // Disable all the other's
-        for (int i = 0; (i < MenuTotal.GetLength(0)); i++)
+        for (int i = 0; i < MenuTotal.Length; i++)
         {
             // Null slots are skipped so an unassigned screen does not throw.
-            if ((i != MainMenuID) && (MenuTotal[i] != null))
+            if (i != MainMenuID && MenuTotal[i] != null)
             {
                 MenuTotal[i].SetActive(false);
             }
