@@ -25,10 +25,8 @@ public class ImageEqualRatioScale : MonoBehaviour {
 	}
 	
 	public static void init(){
-		float w = Screen.width;
-		float h = Screen.height;
-		screenScale.x = w / STANDARD_SCREEN_WIDTH;
-		screenScale.y = h / STANDARD_SCREEN_HEIGHT;
+		screenScale.x = Screen.width / STANDARD_SCREEN_WIDTH;
+		screenScale.y = Screen.height / STANDARD_SCREEN_HEIGHT;
 		// Keep the smaller factor on both axes so the image fits the screen without distortion,
 		// e.g. 1600x720 gives 2 and 1.5, both become 1.5.
 		if(screenScale.x > screenScale.y){

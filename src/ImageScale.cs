@@ -24,11 +24,9 @@ public class ImageScale : MonoBehaviour {
 	}
 	
 	public static void init(){
-		float w = Screen.width;
-		float h = Screen.height;
 		// Each axis scales separately; 1600x720 gives 2 and 1.5, so proportions may stretch.
-		screenScale.x = w / STANDARD_SCREEN_WIDTH;
-		screenScale.y = h / STANDARD_SCREEN_HEIGHT;
+		screenScale.x = Screen.width / STANDARD_SCREEN_WIDTH;
+		screenScale.y = Screen.height / STANDARD_SCREEN_HEIGHT;
 		isInit = true;
 	}
 }
